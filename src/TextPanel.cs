@@ -111,7 +111,9 @@ namespace BridaNo
 
         private void comboBoxFontSize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (null == richTextBox.SelectionFont)
+            // Under Mono, showing a size that the list lacks clears the selection; nothing is
+            // applied then.
+            if (null == richTextBox.SelectionFont || -1 == comboBoxFontSize.SelectedIndex)
                 return;
 
             richTextBox.SelectionFont = new Font(richTextBox.SelectionFont.FontFamily, Convert.ToSingle(comboBoxFontSize.Text), richTextBox.SelectionFont.Style);
@@ -120,7 +122,10 @@ namespace BridaNo
 
         private void comboBoxColour_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Every colour entry must be a KnownColor name, or Enum.Parse throws.
+            // Every colour entry must be a KnownColor name, or Enum.Parse throws. A cleared
+            // selection, as for the size, applies nothing.
+            if (-1 == comboBoxColour.SelectedIndex)
+                return;
             KnownColor color = (KnownColor)Enum.Parse(typeof(KnownColor), comboBoxColour.Text);
             richTextBox.SelectionColor = System.Drawing.Color.FromKnownColor(color);
             MainForm.Instance.SetModified(true);
