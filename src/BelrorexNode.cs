@@ -77,8 +77,8 @@ namespace BridaNo
         private void ColourChange_Callback(Object sender, EventArgs args)
         {
             // The image list holds one block of icons per colour, in s_Colours order. With
-            // IconCount 8 and four colours each block has 2 icons, so "Orange" (index 2) on Icon 1
-            // gives 2*2+1 = 5.
+            // IconCount 32 and four colours each block has 8 icons, so "Orange" (index 2) on Icon 1
+            // gives 8*2+1 = 17.
             int index = s_Colours.IndexOf((sender as MenuItem).Text);
             int iconSetSize = MainForm.Instance.IconCount / s_Colours.Count;
             ImageIndex = (iconSetSize * index) + Icon;

@@ -178,6 +178,9 @@ namespace BridaNo
             String dir = Path.Combine(Path.GetDirectoryName(filename), MainForm.Instance.RtfDirectory);
             String path = Path.Combine(dir, m_Node.Guid.ToString() + ".rtf");
 
+            // Under Mono, making the box's handle later sets its font on all the text, so the
+            // handle is made before the file is read.
+            IntPtr handle = richTextBox.Handle;
             richTextBox.LoadFile(path);
         }
 

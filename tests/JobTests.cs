@@ -157,7 +157,10 @@ namespace BridaNo.Tests
                 Ui.SetTask(form, "40", "70%");
                 Ui.Click(task, "Red");
                 Note note = Ui.Add<Note>((BelrorexNode)project.Nodes[2], "Add Note");
-                Ui.Find<RichTextBox>(form).Text = "Agenda";
+                RichTextBox text = Ui.Find<RichTextBox>(form);
+                text.Text = "Agenda";
+                text.SelectAll();
+                Ui.Find<CheckBox>(form, c => c.Text == "Italic").Checked = true;
                 Assert.EndsWith(" *", form.Text);
 
                 form.SaveProject(file);
@@ -171,7 +174,10 @@ namespace BridaNo.Tests
                 Assert.Equal(new object[] { 40, 70, user.Guid, 3 * 8 + 5, "Task - 40%" }, new object[] { loaded.PercentageCompleted, loaded.Weight, loaded.AssignedTo, loaded.ImageIndex, loaded.Text });
                 Assert.Equal("Project - 40%", Ui.Project(form).Text);
                 form.TreeView.SelectedNode = TreeViewHelper.GetNode(form.TreeView, note.Guid);
-                Assert.Equal("Agenda", Ui.Find<RichTextBox>(form).Text.TrimEnd());
+                text = Ui.Find<RichTextBox>(form);
+                Assert.Equal("Agenda", text.Text.TrimEnd());
+                text.SelectAll();
+                Assert.True(text.SelectionFont.Italic);
 
                 form.DeleteNode((BelrorexNode)form.TreeView.SelectedNode, false, true);
                 Assert.False(File.Exists(rtf));
