@@ -44,7 +44,8 @@ namespace BridaNo
 
 	                // Each child's weight is scaled by this so the weights add up to 1. Two
 	                // children at full weight give sum 2 and reScaler 0.5, so each counts half.
-	                float reScaler = (1f / sum);
+	                // Children that all weigh 0 give 0.
+	                float reScaler = sum > 0f ? (1f / sum) : 0f;
 
 	                foreach ( IPercentageItem tn in Nodes)
 		            {

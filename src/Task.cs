@@ -93,8 +93,8 @@ namespace BridaNo
                 }
 
                 // Normalises the fractions to total 1. With a sum of 1.5, the factors become 0.667
-                // and 0.333.
-                float weightAdjusterSum = 1f / weightSum;
+                // and 0.333. Subtasks that all weigh 0 give 0.
+                float weightAdjusterSum = weightSum > 0f ? 1f / weightSum : 0f;
                 float sum = 0f;
                 foreach (IPercentageItem percItem in Nodes)
                 {
@@ -152,9 +152,6 @@ namespace BridaNo
             labelAssignedTo.Padding = new Padding(0, 4, 0, 0);
 
             comboBoxAssignedTo.DropDownStyle = ComboBoxStyle.DropDownList;
-            // The handler is attached before the initial selection is set. Finding the stored
-            // person therefore runs it and marks the project modified.
-            comboBoxAssignedTo.SelectedIndexChanged += AssignedToChanged_Callback;
             IEnumerable<BelrorexNode> users = MainForm.Instance.Users;
             foreach (User user in users)
             {
@@ -162,6 +159,8 @@ namespace BridaNo
             }
             // If AssignedTo is Guid.Empty or matches no person, nothing is selected.
             comboBoxAssignedTo.SelectedItem = users.Where(u => u.Guid == AssignedTo).FirstOrDefault();
+            // Attached after the initial selection, so showing the stored person does not run it.
+            comboBoxAssignedTo.SelectedIndexChanged += AssignedToChanged_Callback;
 
             // This is set before the TextChanged handler is attached, so it does not fire the
             // handler.
@@ -182,7 +181,6 @@ namespace BridaNo
             labelTaskWeight.AutoSize = true;
 
             comboBoxTaskWeight.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBoxTaskWeight.SelectedIndexChanged += TaskWeightToChanged_Callback;
             // Lists the weights in descending order: 100%, 90%, down to 10%.
             for (int i = s_TaskWeightLevels; i > 0; i--)
             {
@@ -190,10 +188,11 @@ namespace BridaNo
                 comboBoxTaskWeight.Items.Add(value.ToString() + "%");
             }
             // The weight is matched by its text. A weight that is not a listed step, e.g. 55 from
-            // a file, falls back to 100%. The selection handler then sets Weight to 100.
+            // a file, shows as 100%; Weight itself is kept until the user picks another.
             comboBoxTaskWeight.SelectedItem = Weight.ToString() + "%";
             if (null == comboBoxTaskWeight.SelectedItem)
                 comboBoxTaskWeight.SelectedItem = s_MaxTaskWeight.ToString() + "%";
+            comboBoxTaskWeight.SelectedIndexChanged += TaskWeightToChanged_Callback;
 
             container.Controls.Add(labelAssignedTo);
             labelAssignedTo.Anchor = AnchorStyles.None;

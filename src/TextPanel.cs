@@ -42,6 +42,7 @@ namespace BridaNo
         private Button buttonDecreaseIndent;
         private CheckBox checkBoxBulletedList;
         private BelrorexNode m_Node = null;
+        private bool m_SyncingControls = false;
 
         public TextPanel(BelrorexNode node)
         {
@@ -67,6 +68,8 @@ namespace BridaNo
             if (null == richTextBox.SelectionFont)
                 return;
 
+            // The control handlers skip these assignments, so moving the caret changes nothing.
+            m_SyncingControls = true;
             checkBoxBold.Checked = richTextBox.SelectionFont.Bold;
             checkBoxItalic.Checked = richTextBox.SelectionFont.Italic;
             checkBoxUnderline.Checked = richTextBox.SelectionFont.Underline;
@@ -75,11 +78,12 @@ namespace BridaNo
             checkBoxBulletedList.Checked = richTextBox.SelectionBullet;
             buttonDecreaseIndent.Enabled = checkBoxBulletedList.Checked;
             buttonIncreaseIndent.Enabled = checkBoxBulletedList.Checked;
+            m_SyncingControls = false;
         }
 
         private void FontStyleChanged(FontStyle fontStyle, bool set)
         {
-            if (null == richTextBox.SelectionFont)
+            if (null == richTextBox.SelectionFont || m_SyncingControls)
                 return;
 
             FontStyle fs = richTextBox.SelectionFont.Style;
@@ -113,7 +117,7 @@ namespace BridaNo
         {
             // Under Mono, showing a size that the list lacks clears the selection; nothing is
             // applied then.
-            if (null == richTextBox.SelectionFont || -1 == comboBoxFontSize.SelectedIndex)
+            if (null == richTextBox.SelectionFont || -1 == comboBoxFontSize.SelectedIndex || m_SyncingControls)
                 return;
 
             richTextBox.SelectionFont = new Font(richTextBox.SelectionFont.FontFamily, Convert.ToSingle(comboBoxFontSize.Text), richTextBox.SelectionFont.Style);
@@ -124,7 +128,7 @@ namespace BridaNo
         {
             // Every colour entry must be a KnownColor name, or Enum.Parse throws. A cleared
             // selection, as for the size, applies nothing.
-            if (-1 == comboBoxColour.SelectedIndex)
+            if (-1 == comboBoxColour.SelectedIndex || m_SyncingControls)
                 return;
             KnownColor color = (KnownColor)Enum.Parse(typeof(KnownColor), comboBoxColour.Text);
             richTextBox.SelectionColor = System.Drawing.Color.FromKnownColor(color);
@@ -144,9 +148,11 @@ namespace BridaNo
 
             // Paste inserts the clipboard image at the caret. Whatever was on the clipboard before
             // is replaced and then cleared.
-            Image image = Image.FromFile(dialog.FileName);
-            Clipboard.SetImage(image);
-            richTextBox.Paste();
+            using (Image image = Image.FromFile(dialog.FileName))
+            {
+                Clipboard.SetImage(image);
+                richTextBox.Paste();
+            }
             Clipboard.Clear();
             MainForm.Instance.SetModified(true);
         }
@@ -186,6 +192,8 @@ namespace BridaNo
 
         private void checkBoxBulletedList_CheckedChanged(object sender, EventArgs e)
         {
+            if (m_SyncingControls)
+                return;
             richTextBox.SelectionBullet = checkBoxBulletedList.Checked;
 
             // Turning bullets off also returns the paragraph to the left margin.

@@ -92,14 +92,14 @@ namespace BridaNo.Tests
         }
 
         [Fact]
-        public void TaskPage_ClampsTheEntryAndFallsBackToFullWeight()
+        public void TaskPage_ClampsTheEntryAndShowsAnUnlistedWeightAsFull()
         {
             using (MainForm form = Ui.Open())
             {
                 Task task = NewTask(0, 55);
                 Ui.Add<Module>((BelrorexNode)Ui.Project(form).Nodes[1], "Add Task Group").Nodes.Add(task);
                 form.TreeView.SelectedNode = task;
-                Assert.Equal(100, task.Weight);
+                Assert.Equal(new object[] { "100%", 55 }, new object[] { Ui.Find<ComboBox>(form, c => c.Items.Contains("10%")).Text, task.Weight });
 
                 Ui.SetTask(form, "-5");
                 Assert.Equal("0", Ui.Find<TextBox>(form).Text);
