@@ -57,7 +57,6 @@ Feel free to send any bugs or suggestions to cyvozo@hotmail.com\f1\par
 
         private void textBox3_TextChanged(object sender, EventArgs e)
         {
-            int i = 0;
         }
     }
 }

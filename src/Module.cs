@@ -22,8 +22,7 @@ namespace BridaNo
             {
                 // A group always counts as a full-weight item inside its parent, whatever its
                 // children weigh.
-                int weight = Task.s_MaxTaskWeight;
-                return weight;
+                return Task.s_MaxTaskWeight;
             }
         }
 
@@ -39,7 +38,7 @@ namespace BridaNo
                     // offers Module and Task.
                     foreach ( IPercentageItem tn in Nodes)
 		            {
-		                sum += ((float)tn.Weight / (float)Task.s_MaxTaskWeight);
+		                sum += ((float)tn.Weight / Task.s_MaxTaskWeight);
 		            }
 
 	                // Each child's weight is scaled by this so the weights add up to 1. Two
@@ -50,7 +49,7 @@ namespace BridaNo
 	                foreach ( IPercentageItem tn in Nodes)
 		            {
 		                val += (tn.PercentageCompleted *
-	                    (reScaler * ((float)tn.Weight / (float)Task.s_MaxTaskWeight)));
+	                    (reScaler * ((float)tn.Weight / Task.s_MaxTaskWeight)));
 		            } 
                 }
                 // With no children the result is 0. Rounding can land just over 100, so it is
