@@ -65,7 +65,7 @@ namespace BridaNo
         }
         #endregion
 
-        #region Contruction/Update
+        #region Construction/Update
         public Task()
         {
             Name = "Task";
@@ -89,7 +89,7 @@ namespace BridaNo
                 foreach (IPercentageItem percItem in Nodes)
                 {
                     // Sums weights as fractions of the maximum: weights 100 and 50 give 1.5.
-                    weightSum += (float)percItem.Weight / (float)Task.s_MaxTaskWeight;
+                    weightSum += (float)percItem.Weight / Task.s_MaxTaskWeight;
                 }
 
                 // Normalises the fractions to total 1. With a sum of 1.5, the factors become 0.667
@@ -184,7 +184,7 @@ namespace BridaNo
             // Lists the weights in descending order: 100%, 90%, down to 10%.
             for (int i = s_TaskWeightLevels; i > 0; i--)
             {
-                int value = (int)((float)Task.s_MaxTaskWeight / (float)Task.s_TaskWeightLevels * i);
+                int value = (int)((float)Task.s_MaxTaskWeight / Task.s_TaskWeightLevels * i);
                 comboBoxTaskWeight.Items.Add(value.ToString() + "%");
             }
             // The weight is matched by its text. A weight that is not a listed step, e.g. 55 from
@@ -192,7 +192,7 @@ namespace BridaNo
             comboBoxTaskWeight.SelectedItem = Weight.ToString() + "%";
             if (null == comboBoxTaskWeight.SelectedItem)
                 comboBoxTaskWeight.SelectedItem = s_MaxTaskWeight.ToString() + "%";
-            comboBoxTaskWeight.SelectedIndexChanged += TaskWeightToChanged_Callback;
+            comboBoxTaskWeight.SelectedIndexChanged += TaskWeightChanged_Callback;
 
             container.Controls.Add(labelAssignedTo);
             labelAssignedTo.Anchor = AnchorStyles.None;
@@ -219,7 +219,7 @@ namespace BridaNo
             MainForm.Instance.SetModified(true);
         }
 
-        private void TaskWeightToChanged_Callback(object sender, EventArgs args)
+        private void TaskWeightChanged_Callback(object sender, EventArgs args)
         {
             ComboBox comboBox = (ComboBox)sender;
             // Strips the sign, so "70%" becomes 70.

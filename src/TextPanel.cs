@@ -11,11 +11,11 @@ namespace BridaNo
         #region Basic Dialog stuff
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// Both values are in pixels. m_TextIndent is the tab stop, and m_BulletIndent is one
+        /// Both values are in pixels. s_TextIndent is the tab stop, and s_BulletIndent is one
         /// bullet level: two increases give 96.
         /// </summary>
-        public static int m_TextIndent = 30;
-        public static int m_BulletIndent = 48;
+        public static int s_TextIndent = 30;
+        public static int s_BulletIndent = 48;
 
         protected override void Dispose(bool disposing)
         {
@@ -56,7 +56,7 @@ namespace BridaNo
             comboBoxColour.SelectedIndex = comboBoxColour.Items.IndexOf("Black");
             // This brings the toolbar in line with the starting selection.
             richTextBox_SelectionChanged(richTextBox, System.EventArgs.Empty);
-            richTextBox.SelectionTabs = new int[] { m_TextIndent };
+            richTextBox.SelectionTabs = new int[] { s_TextIndent };
             this.Width = 600;
             this.Height = 400;
         }
@@ -208,13 +208,13 @@ namespace BridaNo
         {
             // Indenting steps back one bullet level at a time and stops once it reaches 0.
             if (richTextBox.SelectionBullet && richTextBox.SelectionIndent > 0)
-                richTextBox.SelectionIndent -= m_BulletIndent;
+                richTextBox.SelectionIndent -= s_BulletIndent;
         }
 
         private void buttonIncreaseIndent_Click(object sender, EventArgs e)
         {
             if (richTextBox.SelectionBullet)
-                richTextBox.SelectionIndent += m_BulletIndent;
+                richTextBox.SelectionIndent += s_BulletIndent;
         }
     }
 }
